@@ -1,0 +1,41 @@
+using System;
+using System.Net.Http;
+using System.Threading.Tasks;
+using IslandLanding.Communication.RequestModel;
+using IslandLanding.Communication.ResponseModel;
+using IslandLanding.Helper;
+using Newtonsoft.Json;
+
+namespace IslandLanding.Communication.Services.FeedBack
+{
+    public class FeedBackService
+    {      
+        public FeedBackService()
+        {
+
+        }
+
+        public async Task<AddFeedBcakResponseModel> AddFeedback(AddFeedbackRequestModel requestModel)
+        {
+            // Copies only the three fields into a new object, so only these are serialized.
+            var addScoreRequestModel = new AddFeedbackRequestModel {
+                Name = requestModel.Name,
+                Email = requestModel.Email,
+                Feedback = requestModel.Feedback
+            };
+            HttpClient httpClient = new HttpClient();
+            // No media type is given, so the body goes as text/plain in UTF-8.
+            var requestJson = new StringContent(JsonConvert.SerializeObject(addScoreRequestModel));
+            var response = httpClient.PostAsync(Constants.Feedback_Api_Key, requestJson).Result;
+            System.Console.WriteLine(response.StatusCode);
+            // The body is read and parsed whatever the status code. A failure status only appears
+            // in the console output.
+            var responseJson = response.Content.ReadAsStringAsync().Result;
+            System.Console.WriteLine(responseJson);                     
+            var data = JsonConvert.DeserializeObject<AddFeedBcakResponseModel>(responseJson);          
+            return data;
+        }// end add feedback
+
+    }// end class
+
+}

@@ -1,0 +1,33 @@
+using System;
+using System.Net.Http;
+using System.Threading.Tasks;
+using IslandLanding.Communication.ResponseModel;
+using IslandLanding.Communication.Services.FeedBack;
+using IslandLanding.Helper;
+using Newtonsoft.Json;
+
+namespace IslandLanding.Communication.Services
+{
+    public class GetGoogleSheetUrlService
+    {
+        public GetGoogleSheetUrlService()
+        {
+
+        }
+
+        /// <summary>
+        /// Returns the raw response body unparsed, whatever the status code. The GET targets
+        /// Constants.Feedback_Api_Key, the address feedback also posts to.
+        /// </summary>
+        public async Task<String> GetUrl()
+        {
+            var api_key = Constants.Feedback_Api_Key;
+
+            HttpClient httpClient = new HttpClient();
+            var response = await httpClient.GetAsync(api_key);
+            var response_string = await response.Content.ReadAsStringAsync();
+            return response_string;
+
+        }
+    }
+}

@@ -1,0 +1,34 @@
+using System;
+using System.Collections.Generic;
+using System.Net.Http;
+using System.Threading.Tasks;
+using IslandLanding.Communication.RequestModel;
+using IslandLanding.Communication.ResponseModel;
+using IslandLanding.Helper;
+using IslandLanding.Models;
+using Newtonsoft.Json;
+
+namespace IslandLanding.Communication.Services
+{
+    public class GetLeaderBoardService : IGetLeaderBoardService
+    {
+        public GetLeaderBoardService()
+        {
+        }
+       
+        public async Task<List<LeaderBoardModel>> GetBoard(string difficulity)
+        {
+            // The value is appended as given. For example, "Easy" yields Constants.Api_Key +
+            // "?difficuiltyLevel=Easy". The key keeps that spelling.
+            string uri = Constants.Api_Key+ "?difficuiltyLevel="+difficulity;
+            HttpClient httpClient = new HttpClient();
+            var response = await httpClient.GetAsync(uri);
+            var responseJson = await response.Content.ReadAsStringAsync();
+            // The reply is parsed without checking the status code.
+            var data = JsonConvert.DeserializeObject<List<LeaderBoardModel>>(responseJson);
+            return data;
+
+        }// End function
+    }
+
+}
