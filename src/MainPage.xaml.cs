@@ -1,3 +1,4 @@
+using IslandLanding.ViewModel;
 using Xamarin.Forms;
 
 namespace IslandLanding
@@ -9,6 +10,7 @@ namespace IslandLanding
             // Builds the controls declared in MainPage.xaml; without this call the page shows
             // nothing.
             InitializeComponent();
+            BindingContext = new MainViewModel();
         }
     }
 }

@@ -1,7 +1,6 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-using IslandLanding.DependencyServices;
 using Rg.Plugins.Popup.Animations;
 using IslandLanding.ViewModel;
 
