@@ -1,4 +1,5 @@
 using System;
+using System.Threading.Tasks;
 using System.Windows.Input;
 using IslandLanding.Data;
 using IslandLanding.Models;
@@ -46,7 +47,7 @@ namespace IslandLanding.ViewModel
         /// <summary>
         /// The total of the rounds' misses in seconds; lower is better.
         /// </summary>
-        public double Score { get; private set; }
+        public double Score { get; set; }
 
         public ICommand JumpCommand { get; }
         public ICommand LandCommand { get; }
@@ -74,25 +75,15 @@ namespace IslandLanding.ViewModel
             IsJumping = false;
         }
 
-        public void NextRound()
-        {
-            Round++;
-        }
-
-        private async System.Threading.Tasks.Task Land()
+        private async Task Land()
         {
             IsJumping = false;
             var mainTime = Math.Round((Clock() - jumpTime).TotalSeconds, 2);
             var gameModel = new GameModel { MainTime = mainTime, TakenTime = Math.Round(mainTime - TargetTime, 2) };
             if (Math.Abs(gameModel.TakenTime) <= Tolerance)
-            {
-                Score = Math.Round(Score + Math.Abs(gameModel.TakenTime), 2);
                 await PopupNavigation.Instance.PushAsync(new NextPopupPage(gameModel));
-            }
             else
-            {
                 await Navigation.PushAsync(new LosePage(gameModel));
-            }
         }// end land
     }// end class
 } // end namespace

@@ -1,3 +1,4 @@
+using System;
 using System.Globalization;
 using System.Threading.Tasks;
 using System.Windows.Input;
@@ -32,7 +33,7 @@ namespace IslandLanding.ViewModel
             game = Game;
             Seconds = "You landed on the island! It took you " + gameModel.MainTime + " seconds.";
             ButtonText = game.Round < GameViewModel.Rounds ? "Next round" : "Finish";
-            NextCommand = new Command(async () => await Next());
+            NextCommand = new Command(async () => await Next(gameModel));
             YesCommand = new Command(async () =>
             {
                 await ClosePopups();
@@ -46,12 +47,13 @@ namespace IslandLanding.ViewModel
             });
         }
 
-        private async Task Next()
+        private async Task Next(GameModel gameModel)
         {
             await PopupNavigation.Instance.PopAsync();
+            game.Score = Math.Round(game.Score + Math.Abs(gameModel.TakenTime), 2);
             if (game.Round < GameViewModel.Rounds)
             {
-                game.NextRound();
+                game.Round++;
                 return;
             }
             var reply = await new AddScoreService().AddScore(new AddScoreRequestModel
