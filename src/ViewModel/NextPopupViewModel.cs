@@ -62,7 +62,7 @@ namespace IslandLanding.ViewModel
                 Score = game.Score.ToString(CultureInfo.InvariantCulture),
                 Difficuilty = GameData.Instance.Difficulty.ToString()
             });
-            PopupText = "You won! Your rank is " + reply.Rank;
+            PopupText = "You won! Your rank is " + reply?.Rank;
             await PopupNavigation.Instance.PushAsync(new AppReviewPopupPage { BindingContext = this });
             await PopupNavigation.Instance.PushAsync(new SimplePopupTemplate { BindingContext = this });
         }// end next

@@ -1,6 +1,8 @@
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading;
+using System.Threading.Tasks;
 using IslandLanding;
 using IslandLanding.Helper;
 using Phone;
@@ -59,6 +61,20 @@ namespace Game.Tests
             var number = Screen.Items.FindIndex(i => i is Button b && b.Text == buttonText) + 1;
             Assert.True(number > 0, buttonText + " is not on the screen");
             return Do(number.ToString());
+        }
+
+        protected string WaitFor(string text)
+        {
+            for (var i = 0; i < 100 && !Screen.Draw().Contains(text); i++)
+                Thread.Sleep(100);
+            return Screen.Draw();
+        }
+
+        /// <summary>Taps while the sheet holds its replies; the screen must not wait for them.</summary>
+        protected void TapWhileTheSheetWaits(string buttonText)
+        {
+            lock (Sheet)
+                Assert.True(Task.Run(() => Tap(buttonText)).Wait(5000), buttonText + " froze the screen until the sheet replied");
         }
 
         protected string SignIn(string tag)

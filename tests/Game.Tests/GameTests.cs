@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Threading;
 using IslandLanding;
 using IslandLanding.Data;
 using IslandLanding.Enums;
@@ -31,13 +30,6 @@ namespace Game.Tests
             Tap("Jump");
             now = now.AddSeconds(seconds);
             return Tap("Land");
-        }
-
-        private string WaitFor(string text)
-        {
-            for (var i = 0; i < 100 && !Screen.Draw().Contains(text); i++)
-                Thread.Sleep(100);
-            return Screen.Draw();
         }
 
         [Fact]
@@ -87,7 +79,8 @@ namespace Game.Tests
             Jump(times[1]);
             Tap("Next round");
             Jump(times[2]);
-            return Tap("Finish");
+            TapWhileTheSheetWaits("Finish");
+            return WaitFor("Your rank is");
         }
 
         [Fact]

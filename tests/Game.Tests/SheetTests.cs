@@ -17,8 +17,8 @@ namespace Game.Tests
             SignIn("Ada");
             Tap("Feedback");
             Do("2=Ada", "3=ada@example.com", "4=Fun game.\\nMore islands!");
-            var screen = Tap("Submit");
-            Assert.Contains("Thanks for your feedback!", screen);
+            TapWhileTheSheetWaits("Submit");
+            Assert.Contains("Thanks for your feedback!", WaitFor("Thanks"));
             var sent = Sheet.Feedback.Last();
             Assert.Equal(("Ada", "ada@example.com", "Fun game.\nMore islands!"), (sent.Name, sent.Email, sent.Feedback));
         }

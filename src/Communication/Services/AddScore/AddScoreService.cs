@@ -26,15 +26,14 @@ namespace IslandLanding.Communication.Services.AddScore
             HttpClient httpClient = new HttpClient();
             // Without a media type, StringContent sends text/plain in UTF-8.
             var requestJson = new StringContent(JsonConvert.SerializeObject(addScoreRequestModel));
-            var response = httpClient.PostAsync(Constants.Api_Key, requestJson).Result;
+            var response = await httpClient.PostAsync(Constants.Api_Key, requestJson);
             System.Console.WriteLine(response.StatusCode);
             // Read and parsed regardless of status code.
-            var responseJson = response.Content.ReadAsStringAsync().Result;
+            var responseJson = await response.Content.ReadAsStringAsync();
             System.Console.WriteLine(responseJson);                     
             var data = JsonConvert.DeserializeObject<AddScoreResponseModel>(responseJson);
-            // If the body deserializes to null, this line throws NullReferenceException before
-            // anything is returned.
-            System.Console.WriteLine(data.Message + data.Status);                       
+            // A body that deserializes to null is logged as empty and null is returned.
+            System.Console.WriteLine(data?.Message + data?.Status);                       
             return data;
         }// end add score
     }// end class

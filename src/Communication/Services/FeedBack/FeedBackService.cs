@@ -26,11 +26,11 @@ namespace IslandLanding.Communication.Services.FeedBack
             HttpClient httpClient = new HttpClient();
             // No media type is given, so the body goes as text/plain in UTF-8.
             var requestJson = new StringContent(JsonConvert.SerializeObject(addScoreRequestModel));
-            var response = httpClient.PostAsync(Constants.Feedback_Api_Key, requestJson).Result;
+            var response = await httpClient.PostAsync(Constants.Feedback_Api_Key, requestJson);
             System.Console.WriteLine(response.StatusCode);
             // The body is read and parsed whatever the status code. A failure status only appears
             // in the console output.
-            var responseJson = response.Content.ReadAsStringAsync().Result;
+            var responseJson = await response.Content.ReadAsStringAsync();
             System.Console.WriteLine(responseJson);                     
             var data = JsonConvert.DeserializeObject<AddFeedBcakResponseModel>(responseJson);          
             return data;
