@@ -6,8 +6,8 @@ namespace IslandLanding.Helper
     /// </summary>
     public static class Constants
     {
-        public static string Api_Key = "http://localhost:5080/scores";
-        public static string Feedback_Api_Key = "http://localhost:5080/feedback";
+        public static string Api_Url = "http://localhost:5080/scores";
+        public static string Feedback_Api_Url = "http://localhost:5080/feedback";
 
     }// end class
 } // end namespace

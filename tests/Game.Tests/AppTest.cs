@@ -31,8 +31,8 @@ namespace Game.Tests
             probe.Start();
             var port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
-            Constants.Api_Key = $"http://localhost:{port}/scores";
-            Constants.Feedback_Api_Key = $"http://localhost:{port}/feedback";
+            Constants.Api_Url = $"http://localhost:{port}/scores";
+            Constants.Feedback_Api_Url = $"http://localhost:{port}/feedback";
             Sheet = new Server(port);
         }
         protected AppTest()

@@ -17,11 +17,11 @@ namespace IslandLanding.Communication.Services
 
         /// <summary>
         /// Returns the raw response body unparsed, whatever the status code. The GET targets
-        /// Constants.Feedback_Api_Key, the address feedback also posts to.
+        /// Constants.Feedback_Api_Url, the address feedback also posts to.
         /// </summary>
         public async Task<String> GetUrl()
         {
-            var api_key = Constants.Feedback_Api_Key;
+            var api_key = Constants.Feedback_Api_Url;
 
             HttpClient httpClient = new HttpClient();
             var response = await httpClient.GetAsync(api_key);

@@ -18,9 +18,9 @@ namespace IslandLanding.Communication.Services
        
         public async Task<List<LeaderBoardModel>> GetBoard(string difficulity)
         {
-            // The value is appended as given. For example, "Easy" yields Constants.Api_Key +
+            // The value is appended as given. For example, "Easy" yields Constants.Api_Url +
             // "?difficuiltyLevel=Easy". The key keeps that spelling.
-            string uri = Constants.Api_Key+ "?difficuiltyLevel="+difficulity;
+            string uri = Constants.Api_Url+ "?difficuiltyLevel="+difficulity;
             HttpClient httpClient = new HttpClient();
             var response = await httpClient.GetAsync(uri);
             var responseJson = await response.Content.ReadAsStringAsync();

@@ -26,7 +26,7 @@ namespace IslandLanding.Communication.Services.AddScore
             HttpClient httpClient = new HttpClient();
             // Without a media type, StringContent sends text/plain in UTF-8.
             var requestJson = new StringContent(JsonConvert.SerializeObject(addScoreRequestModel));
-            var response = await httpClient.PostAsync(Constants.Api_Key, requestJson);
+            var response = await httpClient.PostAsync(Constants.Api_Url, requestJson);
             System.Console.WriteLine(response.StatusCode);
             // Read and parsed regardless of status code.
             var responseJson = await response.Content.ReadAsStringAsync();

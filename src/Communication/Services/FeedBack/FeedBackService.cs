@@ -26,7 +26,7 @@ namespace IslandLanding.Communication.Services.FeedBack
             HttpClient httpClient = new HttpClient();
             // No media type is given, so the body goes as text/plain in UTF-8.
             var requestJson = new StringContent(JsonConvert.SerializeObject(addScoreRequestModel));
-            var response = await httpClient.PostAsync(Constants.Feedback_Api_Key, requestJson);
+            var response = await httpClient.PostAsync(Constants.Feedback_Api_Url, requestJson);
             System.Console.WriteLine(response.StatusCode);
             // The body is read and parsed whatever the status code. A failure status only appears
             // in the console output.
