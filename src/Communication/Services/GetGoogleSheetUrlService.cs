@@ -21,12 +21,9 @@ namespace IslandLanding.Communication.Services
         /// </summary>
         public async Task<String> GetUrl()
         {
-            var api_key = Constants.Feedback_Api_Url;
-
             HttpClient httpClient = new HttpClient();
-            var response = await httpClient.GetAsync(api_key);
-            var response_string = await response.Content.ReadAsStringAsync();
-            return response_string;
+            var response = await httpClient.GetAsync(Constants.Feedback_Api_Url);
+            return await response.Content.ReadAsStringAsync();
 
         }
     }

@@ -25,8 +25,7 @@ namespace IslandLanding.Communication.Services
             var response = await httpClient.GetAsync(uri);
             var responseJson = await response.Content.ReadAsStringAsync();
             // The reply is parsed without checking the status code.
-            var data = JsonConvert.DeserializeObject<List<LeaderBoardModel>>(responseJson);
-            return data;
+            return JsonConvert.DeserializeObject<List<LeaderBoardModel>>(responseJson);
 
         }// End function
     }
