@@ -4,7 +4,7 @@ using Xamarin.Forms.Xaml;
 using IslandLanding.Models;
 namespace IslandLanding.Views {
 	[XamlCompilation(XamlCompilationOptions.Compile)]
-public partial class LosePage : global::Xamarin.Forms.ContentPage {
+public partial class LosePage : ContentPage {
 		public LosePage(GameModel game)
 		{
 			InitializeComponent();
